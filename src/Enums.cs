@@ -1,0 +1,21 @@
+public enum eGameState
+{
+	None
+}
+
+public enum eCONTROLS
+{
+	None
+}
+
+public enum eMODE
+{
+	Levels
+}
+
+public enum eDEVICEQUALITY
+{
+	Low,
+	Medium,
+	HighEnd
+}
