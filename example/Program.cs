@@ -1,5 +1,6 @@
 // Does the engine's part: builds a scene's objects and calls Start and Update on them.
 using System;
+using System.Linq;
 using UnityEngine;
 
 SystemInfo.graphicsMemorySize = int.Parse(args[0]);
@@ -36,6 +37,6 @@ Frame("Update");
 StaticVariables.iTotalCoins += StaticVariables._ShopCoin1;
 
 Console.WriteLine("Quality: " + StaticVariables.mDeviceQuality + ", level " + QualitySettings.GetQualityLevel());
-Console.WriteLine("Cars shown: " + string.Join(", ", Array.FindAll(new[] { 0, 1, 2 }, i => cars[i].activeSelf)));
+Console.WriteLine("Cars shown: " + string.Join(", ", Enumerable.Range(0, cars.Length).Where(i => cars[i].activeSelf)));
 Console.WriteLine("Particle shown: " + particle.activeSelf);
 Console.WriteLine("Coins: " + StaticVariables.iTotalCoins + ", unlocked levels: " + StaticVariables.iUnlockLevels);
